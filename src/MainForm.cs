@@ -111,7 +111,7 @@ namespace RenPhoric
         return;
       }
       Focus();
-      StorePath((string)text);
+      StorePath(IsolateFolder((string)text));
     }
 
     void m_labelUpdateTimer_Tick(object sender, EventArgs e)
@@ -149,8 +149,9 @@ namespace RenPhoric
       for (int i = 0; i < INVALID_CHARS.Length; i++)
       {
         // The whole path is checked, including savePath. ':' and '\' are not in this list because
-        // the drive part and subfolder names need them.
-        if (s.IndexOf(INVALID_CHARS[i]) != -1) throw new Exception(
+        // the drive part and subfolder names need them, and the platform's separator is skipped.
+        if ((INVALID_CHARS[i] != Path.DirectorySeparatorChar) &&
+          (s.IndexOf(INVALID_CHARS[i]) != -1)) throw new Exception(
           "Invalid character " + INVALID_CHARS[i]);
       }
       return Path.GetFullPath(s);
@@ -173,10 +174,10 @@ namespace RenPhoric
 
     void RenameDir(string src, string dest)
     {
-      // Only the last segment, with its leading backslash, is compared. When it is unchanged
+      // Only the last segment, with its leading separator, is compared. When it is unchanged
       // nothing is moved.
-      string srcName = src.Substring(src.LastIndexOf('\\'));
-      string destName = dest.Substring(dest.LastIndexOf('\\'));
+      string srcName = src.Substring(src.LastIndexOf(Path.DirectorySeparatorChar));
+      string destName = dest.Substring(dest.LastIndexOf(Path.DirectorySeparatorChar));
       if (srcName == destName) return;
       // On a case-insensitive file system a case-only move is done in two steps through a free
       // temporary name made by appending '~'. For example, "Foo" goes to "Foo~" and then to "FOO".
@@ -222,18 +223,19 @@ namespace RenPhoric
         { // Output file...
           string srcPath = Path.GetFullPath(m_files[i].FullName);
           string destPath = GetFullItemPath(m_savePath, i);
-          // Directory items end in a backslash, so it is trimmed from both paths before they are
+          // Directory items end in a separator, so it is trimmed from both paths before they are
           // compared and moved.
-          if (srcPath.EndsWith("\\")) srcPath =
+          if (srcPath.EndsWith(Path.DirectorySeparatorChar.ToString())) srcPath =
             srcPath.Substring(0, srcPath.Length - 1);
-          if (destPath.EndsWith("\\")) destPath =
+          if (destPath.EndsWith(Path.DirectorySeparatorChar.ToString())) destPath =
             destPath.Substring(0, destPath.Length - 1);
           if (srcPath != destPath)
           {
             // Creates any folders named in the new name, so "x\a.txt" can be moved into a folder
             // "x" that does not exist yet.
-            if (destPath.Contains("\\"))
-              Directory.CreateDirectory(destPath.Substring(0, destPath.LastIndexOf('\\')));
+            if (destPath.Contains(Path.DirectorySeparatorChar.ToString()))
+              Directory.CreateDirectory(destPath.Substring(0,
+                destPath.LastIndexOf(Path.DirectorySeparatorChar)));
             if (m_files[i] is DirectoryInfo)
             {
               RenameDir(srcPath, destPath);
@@ -243,8 +245,8 @@ namespace RenPhoric
             { // Fix any case changes in the destination dir path...
               // A file whose folder path differs from the new one only by letter case needs the
               // folders renamed as well. Moving the file alone would keep the old folder casing.
-              string srcDirPath = srcPath.Substring(0, srcPath.LastIndexOf('\\'));
-              string destDirPath = destPath.Substring(0, destPath.LastIndexOf('\\'));
+              string srcDirPath = srcPath.Substring(0, srcPath.LastIndexOf(Path.DirectorySeparatorChar));
+              string destDirPath = destPath.Substring(0, destPath.LastIndexOf(Path.DirectorySeparatorChar));
               if ((srcDirPath != destDirPath) && (string.Compare(srcDirPath, destDirPath, true) == 0)
                 && (dirChanges.ContainsKey(srcDirPath) == false))
               {
@@ -256,8 +258,8 @@ namespace RenPhoric
                 while (srcDirPath != destDirPath)
                 {
                   RenameDir(srcDirPath, destDirPath);
-                  srcDirPath = srcDirPath.Substring(0, srcDirPath.LastIndexOf('\\'));
-                  destDirPath = destDirPath.Substring(0, destDirPath.LastIndexOf('\\'));
+                  srcDirPath = srcDirPath.Substring(0, srcDirPath.LastIndexOf(Path.DirectorySeparatorChar));
+                  destDirPath = destDirPath.Substring(0, destDirPath.LastIndexOf(Path.DirectorySeparatorChar));
                 }
               }
 
@@ -1146,13 +1148,20 @@ namespace RenPhoric
     {
       if (s.Length == 0) return;
       // Moves the path to the top of the history, which is capped at MAX_HISTORY (32) entries.
+      // The older entry is removed after the insert, so that a selected one keeps the path text.
       if (comboBoxPath.Items.IndexOf(s) != 0)
+      {
         comboBoxPath.Items.Insert(0, s);
+        for (int i = comboBoxPath.Items.Count - 1; i > 0; i--)
+          if ((string)comboBoxPath.Items[i] == s) comboBoxPath.Items.RemoveAt(i);
+      }
       while (comboBoxPath.Items.Count > MAX_HISTORY)
         comboBoxPath.Items.RemoveAt(comboBoxPath.Items.Count - 1);
       // Selecting the first entry changes the path text, which fires TextChanged and starts a
-      // scan.
+      // scan. Mono keeps the selected index when an entry is inserted above it, so there the
+      // text is set directly.
       if (comboBoxPath.SelectedIndex != 0) comboBoxPath.SelectedIndex = 0;
+      else if (comboBoxPath.Text != s) comboBoxPath.Text = s;
       comboBoxSearch.Select();
     }
 

@@ -1,0 +1,13 @@
+using System.Windows.Forms;
+
+namespace RenPhoric
+{
+  public partial class About : Form
+  {
+    public About()
+    {
+      InitializeComponent();
+      labelVersion.Text = "RenPhoric " + MainForm.VERSION;
+    }
+  }
+}
