@@ -22,6 +22,7 @@ namespace RenPhoric.Tests
     protected string m_dir;
     protected MainForm m_form;
     protected List<string> m_said = new List<string>();
+    List<string> m_unexpected = new List<string>();
     Queue<DialogResult> m_answers = new Queue<DialogResult>();
     System.Windows.Forms.Timer m_answerTimer;
 
@@ -34,6 +35,7 @@ namespace RenPhoric.Tests
       // Settings go to this test's folder, never to the user's.
       Environment.SetEnvironmentVariable("XDG_CONFIG_HOME", Path.Combine(m_root, "config"));
       m_said.Clear();
+      m_unexpected.Clear();
       m_answerTimer = new System.Windows.Forms.Timer();
       m_answerTimer.Interval = 50;
       m_answerTimer.Tick += new EventHandler(m_answerTimer_Tick);
@@ -46,6 +48,7 @@ namespace RenPhoric.Tests
       if (m_form != null) Stop(DialogResult.No);
       m_answerTimer.Dispose();
       Directory.Delete(m_root, true);
+      Assert.IsEmpty(m_unexpected, "unexpected dialogs");
     }
 
     /// <summary>
@@ -61,12 +64,14 @@ namespace RenPhoric.Tests
       foreach (Form form in Application.OpenForms)
       {
         if ((form.Modal == false) || (form.DialogResult != DialogResult.None) ||
-          (form is ProgressDialog) || (form is RunDialog) || (m_answers.Count == 0)) continue;
+          (form is ProgressDialog) || (form is RunDialog)) continue;
         FieldInfo text = form.GetType().GetField("msgbox_text", ANY);
         string said = text != null ? (string)text.GetValue(form) : form.Text;
         foreach (Control c in form.Controls) said += "\n" + c.Text;
-        m_said.Add(said);
-        form.DialogResult = m_answers.Dequeue();
+        // A dialog that no test waits for is cancelled, so that it fails the test and hangs none.
+        if (m_answers.Count == 0) m_unexpected.Add(said);
+        else m_said.Add(said);
+        form.DialogResult = m_answers.Count > 0 ? m_answers.Dequeue() : DialogResult.Cancel;
         return;
       }
     }
