@@ -32,7 +32,7 @@ namespace RenPhoric
       this.textBoxReference.Name = "textBoxReference";
       this.textBoxReference.ReadOnly = true;
       this.textBoxReference.ScrollBars = System.Windows.Forms.ScrollBars.Vertical;
-      this.textBoxReference.Size = new System.Drawing.Size(396, 300);
+      this.textBoxReference.Size = new System.Drawing.Size(456, 300);
       this.textBoxReference.TabIndex = 1;
       this.textBoxReference.Lines = new string[] {
             "Search takes a .NET regular expression, matched without regard to case.",
@@ -58,7 +58,7 @@ namespace RenPhoric
       // buttonClose
       // 
       this.buttonClose.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Right)));
-      this.buttonClose.Location = new System.Drawing.Point(333, 320);
+      this.buttonClose.Location = new System.Drawing.Point(393, 320);
       this.buttonClose.Name = "buttonClose";
       this.buttonClose.Size = new System.Drawing.Size(75, 23);
       this.buttonClose.TabIndex = 0;
@@ -71,7 +71,7 @@ namespace RenPhoric
       this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 13F);
       this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
       this.CancelButton = this.buttonClose;
-      this.ClientSize = new System.Drawing.Size(420, 355);
+      this.ClientSize = new System.Drawing.Size(480, 355);
       this.Controls.Add(this.buttonClose);
       this.Controls.Add(this.textBoxReference);
       this.Name = "RegExHelp";

@@ -21,7 +21,7 @@ namespace RenPhoric
       get
       {
         return Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.ApplicationData),
-          "RenPhoric" + Path.DirectorySeparatorChar + "Settings.txt");
+          "RenPhoric", "Settings.txt");
       }
     }
 
