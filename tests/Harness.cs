@@ -172,15 +172,17 @@ namespace RenPhoric.Tests
     }
 
     /// <summary>
-    /// Changes one name as an edit in the list does.
+    /// Changes one name by editing it in the list: F2, the new text, Enter.
     /// </summary>
     protected void Rename(string from, string to)
     {
-      SubsetList items = Get<SubsetList>("m_items");
-      m_form.StoreUndo();
-      items[Array.IndexOf(Shown(), from)] = to;
-      Get<ItemList>("itemList").UpdateItems(items, false);
-      m_form.UpdateModificationCount();
+      ItemList itemList = Get<ItemList>("itemList");
+      ListBox listBox = Field<ListBox>(itemList, "m_listBox");
+      TextBox editBox = Field<TextBox>(itemList, "m_editBox");
+      listBox.SelectedIndex = Array.IndexOf(Shown(), from);
+      Call(listBox, "OnKeyDown", new KeyEventArgs(Keys.F2));
+      editBox.Text = to;
+      Call(editBox, "OnKeyDown", new KeyEventArgs(Keys.Enter));
     }
   }
 }

@@ -141,10 +141,8 @@ namespace RenPhoric.Tests
       Start();
       List(m_dir);
       ItemList itemList = Get<ItemList>("itemList");
-      ListBox listBox = Field<ListBox>(itemList, "m_listBox");
       TextBox editBox = Field<TextBox>(itemList, "m_editBox");
-      listBox.SelectedIndex = 0;
-      Call(listBox, "OnKeyDown", new KeyEventArgs(Keys.F2));
+      itemList.SetError(0);
       Assert.IsTrue(itemList.Focused);
       Assert.IsTrue(Get<Button>("buttonSaveChanges").Enabled);
       foreach (char c in "/:*?\"<>|")
@@ -153,8 +151,7 @@ namespace RenPhoric.Tests
         Call(editBox, "OnKeyPress", press);
         Assert.IsTrue(press.Handled, c.ToString());
       }
-      editBox.Text = "b.txt";
-      Call(editBox, "OnKeyDown", new KeyEventArgs(Keys.Enter));
+      Rename("a.txt", "b.txt");
       Assert.AreEqual(new string[] { "b.txt" }, Shown());
       Assert.AreEqual("Modifications: 1", Text("labelModifications"));
     }
