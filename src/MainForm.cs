@@ -174,11 +174,11 @@ namespace RenPhoric
 
     void RenameDir(string src, string dest)
     {
-      // Only the last segment, with its leading separator, is compared. When it is unchanged
-      // nothing is moved.
+      // Nothing is moved when the last segment, with its leading separator, is unchanged and the
+      // paths differ only by letter case, because then only a parent folder's case changes.
       string srcName = src.Substring(src.LastIndexOf(Path.DirectorySeparatorChar));
       string destName = dest.Substring(dest.LastIndexOf(Path.DirectorySeparatorChar));
-      if (srcName == destName) return;
+      if ((srcName == destName) && (string.Compare(src, dest, true) == 0)) return;
       // On a case-insensitive file system a case-only move is done in two steps through a free
       // temporary name made by appending '~'. For example, "Foo" goes to "Foo~" and then to "FOO".
       if (string.Compare(src, dest, true) == 0)
@@ -644,7 +644,7 @@ namespace RenPhoric
     void RunScanPath()
     {
       bool repeat = true;
-      while ((repeat == true) && (Disposing == false))
+      while ((repeat == true) && (IsDisposed == false))
       {
         repeat = false;
         string newPath = null;
@@ -734,7 +734,7 @@ namespace RenPhoric
         foreach (FileSystemInfo fsi in fsiChildren)
         {
           // Stops early when the form closes or a newer scan is queued.
-          if ((Disposing == true) || (m_scans.Count > 1)) return;
+          if ((IsDisposed == true) || (m_scans.Count > 1)) return;
           if ((Settings.ShowHidden == true) ||
               ((fsi.Attributes & (FileAttributes.Hidden | FileAttributes.System)) == 0))
           {
@@ -1257,7 +1257,9 @@ namespace RenPhoric
       StringBuilder sb = new StringBuilder();
       for (int i = 0; i < m_items.Count; i++)
         sb.AppendLine(m_items[i]);
-      Clipboard.SetText(sb.ToString());
+      // SetText refuses empty text, so an empty list clears the clipboard.
+      if (sb.Length > 0) Clipboard.SetText(sb.ToString());
+      else Clipboard.Clear();
     }
 
     void comboBoxPath_DragDrop(object sender, DragEventArgs e)

@@ -214,6 +214,10 @@ namespace RenPhoric.Tests
       Get<ComboBox>("comboBoxSearch").Text = "txt";
       Click("copyToClipboardToolStripMenuItem_Click");
       Assert.AreEqual(Shown()[0] + Environment.NewLine + Shown()[1] + Environment.NewLine, Clipboard.GetText());
+      // With nothing shown, the clipboard holds no names.
+      Get<ComboBox>("comboBoxSearch").Text = "zzz";
+      Click("copyToClipboardToolStripMenuItem_Click");
+      Assert.AreEqual("", Clipboard.GetText());
     }
 
     [Test]
@@ -245,17 +249,19 @@ namespace RenPhoric.Tests
     [Test]
     public void SaveRenamesOnDiskAndRescans()
     {
-      Files("a.txt", "dir/x.txt", "Case.txt");
+      Files("a.txt", "dir/x.txt", "Case.txt", "keep/y.txt");
       Start();
       List(m_dir);
       Rename("a.txt", "new\\a2.txt");
       Rename("dir\\", "dir2\\");
+      Rename("keep\\", "box\\keep\\");
       Rename("Case.txt", "CASE.txt");
       Click("buttonSaveChanges_Click");
       WaitScan();
       Assert.IsTrue(File.Exists(Path.Combine(m_dir, "new/a2.txt")));
       Assert.IsTrue(File.Exists(Path.Combine(m_dir, "dir2/x.txt")));
-      CollectionAssert.AreEquivalent(new string[] { "CASE.txt", "dir2\\", "new\\" }, Shown());
+      Assert.IsTrue(File.Exists(Path.Combine(m_dir, "box/keep/y.txt")));
+      CollectionAssert.AreEquivalent(new string[] { "CASE.txt", "dir2\\", "new\\", "box\\" }, Shown());
       Assert.AreEqual("Modifications: 0", Text("labelModifications"));
     }
 
